@@ -33,6 +33,7 @@ namespace Brarovo.Framework.Common.Print.VirtualTape.Drivers
         {
             Metrics = metrics;
             Image = image;
+            IsSet = true;
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace Brarovo.Framework.Common.Print.VirtualTape.Drivers.RawCommands
 
     public static class PrinterRawCommandOptionExtensions
     {
-        public static PrinterRawCommandOption GetByEsc(this IList<PrinterRawCommandOption> items, string esc)
+        public static PrinterRawCommandOption GetByEsc(this IEnumerable<PrinterRawCommandOption> items, string esc)
         {
             // An unknown esc falls back to the default option. SingleOrDefault throws on duplicate
             // Esc values, and Single throws unless exactly one default exists.
