@@ -1,7 +1,7 @@
 namespace Brarovo.Framework.Common.Print.Tags
 {
     /// <summary>
-    /// Markup for screens; printers and agent devices skip it.
+    /// Markup for screens; it prints nothing, and agent devices do not get it.
     /// </summary>
     public sealed class TagHtml : TagBase
     {

@@ -1,7 +1,7 @@
 namespace Brarovo.Framework.Common.Print.Tags
 {
     /// <summary>
-    /// Groups elements; printers and agent devices skip it.
+    /// Groups elements; it prints nothing, and agent devices do not get it.
     /// </summary>
     public sealed class TagSection : TagBase
     {
