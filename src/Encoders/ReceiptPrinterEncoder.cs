@@ -26,10 +26,10 @@ namespace Brarovo.Framework.Common.Print.VirtualTape.Encoders
 
             var tapeElements = document.Elements();
             // Any bell attribute rings the bell before the content, whatever its value.
-            var hasDamper = document.Attribute("bell") != null;
+            var hasBell = document.Attribute("bell") != null;
             
             PrinterDriver.StartDocument(context);
-            if (hasDamper)
+            if (hasBell)
                 PrinterDriver.ProcessBell(context);
 
             // Бежим по элементам документа и отображаем на "чековой ленте"

@@ -24,7 +24,7 @@ namespace Brarovo.Framework.Common.Print.VirtualTape.Encoders
         public override IEnumerable<IList<byte>> Encode(XElement document)
         {
             var tapeElements = document.Elements();
-            var hasDamper = document.Attribute("bell") != null;
+            var hasBell = document.Attribute("bell") != null;
 
             // Usable page height in pixels. For example, 60 lines per page, 3 margin lines and an
             // f0 line of 24 px with margins give (60 - 3) * 24 = 1368. FontsSizes must contain
@@ -40,7 +40,7 @@ namespace Brarovo.Framework.Common.Print.VirtualTape.Encoders
             }
 
             PrinterDriver.StartDocument(context);
-            if (hasDamper)
+            if (hasBell)
                 PrinterDriver.ProcessBell(context);
 
             // The dry run only measures the margin height, so no feed is written here.
